@@ -1,0 +1,9 @@
+using UnityEngine;
+[System.Serializable]
+public class BackToMenuButtonNo : MonoBehaviour
+{
+	public void OnMouseUp()
+	{
+		
+	}
+}

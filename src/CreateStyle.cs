@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public enum CreateStyle
+{
+	DEFAULT,
+	HOREZATION,
+	VERTICAL,
+	THIS
+}

@@ -1,0 +1,16 @@
+[System.Serializable]
+public class Destroy : UnityEngine.MonoBehaviour {
+	public int destroyTime;
+	
+	public Destroy()
+	{
+	}
+
+	/// <summary>
+	/// Destroys this object destroyTime seconds after it starts.
+	/// </summary>
+	public virtual void Start()
+	{
+		UnityEngine.Object.Destroy(gameObject, destroyTime);
+	}
+}

@@ -1,0 +1,35 @@
+[System.Serializable]
+public class Disappear : UnityEngine.MonoBehaviour {
+    public float totalTime;
+    private float step;
+    [System.NonSerialized]
+    public static bool trigger;
+
+    public Disappear() {
+        totalTime = 3;
+    }
+
+    static Disappear() {
+    }
+
+    /// <summary>
+    /// Fade step per frame, assuming 60 frames a second: with totalTime 3, step is 1/180, so alpha
+    /// goes from 1 to 0 in about 180 frames.
+    /// </summary>
+    public virtual void Start() {
+        step = 1.0f / ((float) (totalTime * 60));
+    }
+
+    public virtual void Update() {
+        UnityEngine.SpriteRenderer spriteRenderer = (UnityEngine.SpriteRenderer) ((UnityEngine.Component) this.transform).GetComponent(typeof(UnityEngine.SpriteRenderer));
+        UnityEngine.Color color = spriteRenderer.color;
+        // trigger is static, so every Disappear fades or resets together; clearing it snaps alpha
+        // back to 1.
+        if (trigger) {
+            color.a = color.a - step;
+        } else {
+            color.a = 1;
+        }
+        spriteRenderer.color = color;
+    }
+}

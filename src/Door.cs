@@ -1,0 +1,52 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Door : MonoBehaviour
+{
+	public Transform nextDoor;
+	private float timer;
+	private float stayTimer;
+
+	public Door()
+	{
+	}
+
+	/// <summary>
+	/// Returns the animator to status 0 once 0.4 seconds have passed since the last teleport.
+	/// </summary>
+	public virtual void Update()
+	{
+		if (timer >= 0.4f)
+			((UnityEngine.Animator) ((UnityEngine.Component) this).GetComponent(typeof(UnityEngine.Animator))).SetInteger("status", 0);
+		else
+			timer += UnityEngine.Time.deltaTime;
+	}
+
+	public virtual void OnTriggerStay2D(Collider2D col)
+	{
+		if (col.gameObject.layer == 9)
+		{
+			stayTimer += UnityEngine.Time.deltaTime;
+			// The player must stand in the door for more than 2 seconds; stayTimer keeps counting
+			// while they stay, so they are moved again on each later frame.
+			if (stayTimer > 2)
+            {
+                ((UnityEngine.Animator) this.GetComponent(typeof(UnityEngine.Animator))).SetInteger("status", 1);
+				timer = 0;
+				// x and y are copied from nextDoor one at a time, while z stays the player's own.
+				Vector3 position = col.transform.position;
+				position.x = nextDoor.position.x;
+				col.transform.position = position;
+				position = col.transform.position;
+				position.y = nextDoor.position.y;
+				col.transform.position = position;
+			}
+		}
+	}
+
+	public virtual void OnTriggerExit2D(Collider2D col)
+	{
+		// Leaving resets the wait, so the 2 seconds must be spent in one stay.
+		stayTimer = 0;
+	}
+}

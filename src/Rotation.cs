@@ -1,0 +1,36 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Rotation : MonoBehaviour
+{
+	public float period;
+	public float eulerSpeed;
+	private float timer;
+	private int flag;
+
+	public Rotation()
+	{
+		flag = 1;
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		timer = timer + Time.deltaTime;
+		{
+			// Turns eulerSpeed degrees per frame, reversing every period seconds.
+			float angleZ = ((Component) transform).transform.eulerAngles.z + eulerSpeed * flag;
+			Vector3 angles = ((Component) transform).transform.eulerAngles;
+			angles.z = angleZ;
+			((Component) transform).transform.eulerAngles = angles;
+		}
+		if (timer >= period)
+		{
+			timer = 0;
+			flag = -flag;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public enum Style
+{
+	NEW,
+	READ,
+	OTHERS
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Success : MonoBehaviour {
+	public Success()
+	{
+	}
+
+	public virtual void Update()
+	{
+        // Loads the success scene once this monster's blood reaches 0.
+        if (((Monsters) ((Component) ((Component) transform).GetComponent(typeof(Monsters)))).blood <= 0 )
+            Application.LoadLevel("success");
+	}
+}

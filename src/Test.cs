@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Test : MonoBehaviour {
+	public static int testText;
+	
+	public Test()
+	{
+	}
+
+	static Test()
+	{
+	}
+
+	public virtual void Update()
+	{
+		((Component) transform).guiText.text = PlayerStatus.health + string.Empty;
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+[System.Serializable]
+public class InnerShop : MonoBehaviour {
+	public InnerShop()
+	{
+	}
+
+	public virtual void OnEnable()
+	{
+		Time.timeScale = 1;
+		Dialog.dialogShow = false;
+	}
+}
