@@ -9,7 +9,8 @@ public enum GoodsText
 	SELLER,
 	PRICE,
 	CONTENT,
-	ABOUT
+	ABOUT,
+	DURATION
 }
 [System.Serializable]
 public enum GoodsType

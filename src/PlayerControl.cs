@@ -21,7 +21,7 @@ public class PlayerControl : MonoBehaviour
 	public virtual void Start() {
 		// Only used to read a world point from screen pixel (1,1).
 		maxPosition = Camera.mainCamera.ScreenToWorldPoint(Vector3.one);
-		FingerTouch.i = Vector2.zero;
+		FingerTouch.direction = Vector2.zero;
 	}
 
 	public virtual void OnCollisionStay2D(Collision2D collision) {
@@ -64,15 +64,15 @@ public class PlayerControl : MonoBehaviour
 	public virtual void FixedUpdate() {
 		x = 0;
 		y = 0;
-		if (FingerTouch.i.x != 0) {
+		if (FingerTouch.direction.x != 0) {
 			// Touch input times 0.02 times runSpeed; input 1 moves 0.044 units each physics step.
-			x = (FingerTouch.i.x * 0.02f) * PlayerControl.runSpeed;
+			x = (FingerTouch.direction.x * 0.02f) * PlayerControl.runSpeed;
 			transform.Translate(x, 0, 0);
 		}
 		if (!hasWing) {
 			((Component) this.transform).rigidbody2D.gravityScale = 1;
-			if (climbed && FingerTouch.i.y != 0) {
-				y = (FingerTouch.i.y * 0.02f) * PlayerControl.runSpeed;
+			if (climbed && FingerTouch.direction.y != 0) {
+				y = (FingerTouch.direction.y * 0.02f) * PlayerControl.runSpeed;
 				transform.Translate(0, y, 0);
 			}
 			// Animator status: 0 idle, 1 run, 2 climb, 3 airborne, 4 flying.
@@ -94,9 +94,9 @@ public class PlayerControl : MonoBehaviour
 			// Flying turns off gravity and lets vertical input move the player anywhere.
 			PlayerStatus.status = 4;
 			((Component) this.transform).rigidbody2D.gravityScale = 0;
-			if (FingerTouch.i.y != 0)
+			if (FingerTouch.direction.y != 0)
 			{
-				y = (FingerTouch.i.y * 0.02f) * PlayerControl.runSpeed;
+				y = (FingerTouch.direction.y * 0.02f) * PlayerControl.runSpeed;
 				transform.Translate(0, y, 0);
 			}
 		}
