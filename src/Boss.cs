@@ -3,16 +3,23 @@ using UnityEngine;
 public class Boss : MonoBehaviour
 {
 	public string bossName;
+	private bool beaten;
 	
-	public void OnStart()
+	public void Start()
 	{
 		if(PlayerPrefs.GetInt(bossName,0)==1){
 			Destroy(gameObject);
 		}		
 	}		
+	public void Update()
+	{
+		// Read here: Monsters.OnDisable restores the blood before OnDestroy runs.
+		beaten=(GetComponent("Monsters") as Monsters).blood<=0;
+	}
 	public void OnDestroy()
 	{
-		// Any destruction marks the boss as beaten, including unloading the scene.
-		PlayerPrefs.SetInt(bossName,1);
+		// Only a boss killed to 0 blood is marked as beaten, not one left when the scene unloads.
+		if(beaten)
+			PlayerPrefs.SetInt(bossName,1);
 	}
 }

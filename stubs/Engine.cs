@@ -210,9 +210,9 @@ namespace UnityEngine
 		internal static void Wake(Object target)
 		{
 			if (building > 0) return;
-			if (target is MonoBehaviour one)
+			if (target is Component one)
 			{
-				WakeOne(one);
+				if (one is MonoBehaviour b) WakeOne(b);
 				return;
 			}
 			var go = (GameObject) target;
@@ -244,34 +244,37 @@ namespace UnityEngine
 				if (child.gameObject.activeSelf) Sleep(child.gameObject);
 		}
 
+		/// <summary>OnDisable for all that was active, then OnDestroy for all that woke, as Unity destroys.</summary>
 		private static void Kill(Object target)
 		{
 			if (target.gone) return;
 			if (target is GameObject go)
 			{
-				foreach (Transform child in go.transform.children.ToList())
-					Kill(child.gameObject);
-				bool wasActive = go.active;
-				foreach (Component c in go.components.ToList())
-					End(c, wasActive);
-				go.destroyed = true;
+				if (go.active) Sleep(go);
+				Bury(go);
 				go.transform.parent = null;
-				objects.Remove(go);
 			}
 			else if (target is Component c && !(c is Transform))
 			{
-				End(c, c.gameObject.active);
+				if (c is MonoBehaviour b && b.awoken && b.enabled && c.gameObject.active) Call(b, "OnDisable", null);
+				End(c);
 				c.gameObject.components.Remove(c);
 			}
 		}
 
-		private static void End(Component c, bool wasActive)
+		private static void Bury(GameObject go)
 		{
-			if (c is MonoBehaviour b && b.awoken)
-			{
-				if (wasActive && b.enabled) Call(b, "OnDisable", null);
-				Call(b, "OnDestroy", null);
-			}
+			foreach (Transform child in go.transform.children.ToList())
+				Bury(child.gameObject);
+			foreach (Component c in go.components.ToList())
+				End(c);
+			go.destroyed = true;
+			objects.Remove(go);
+		}
+
+		private static void End(Component c)
+		{
+			if (c is MonoBehaviour b && b.awoken) Call(b, "OnDestroy", null);
 			c.destroyed = true;
 		}
 
