@@ -129,24 +129,26 @@ namespace UnityEngine
 
 		// --- the host's input ---
 
-		/// <summary>Mouse down on the object in one frame, up in the next, if its collider is on.</summary>
+		/// <summary>Mouse down on the object in one frame, up in the next, if its collider is on; then a frame passes.</summary>
 		public static void Click(GameObject target)
 		{
 			Collider2D collider = target.GetComponent<Collider2D>();
-			if (collider == null || !collider.enabled || !target.active) { Frame(); return; }
-			mouseDown = target;
+			bool hit = collider != null && collider.enabled && target.active;
+			if (hit) mouseDown = target;
 			Frame();
-			mouseUp = target;
+			if (hit) mouseUp = target;
+			Frame();
 			Frame();
 		}
 
-		/// <summary>Presses the mouse at the centre of the element, then lets go in the next frame.</summary>
+		/// <summary>Presses the mouse at the centre of the element, lets go in the next frame, then a frame passes.</summary>
 		public static void Tap(GUIElement element)
 		{
 			Input.mousePosition = element.GetScreenRect().center;
 			Input.mouseDown = true;
 			Frame();
 			Input.mouseUp = true;
+			Frame();
 			Frame();
 		}
 
