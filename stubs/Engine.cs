@@ -79,6 +79,8 @@ namespace UnityEngine
 			Input.held.Clear();
 			Time.timeScale = 1;
 			Time.now = 0;
+			Screen.width = 800;
+			Screen.height = 480;
 			quit = false;
 			levelToLoad = null;
 		}

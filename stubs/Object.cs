@@ -185,6 +185,10 @@ namespace UnityEngine
 			return Host.objects.FirstOrDefault(o => o.active && !o.asset && o.tag == tag);
 		}
 		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
+		public static GameObject[] FindGameObjectsWithTag(string tag)
+		{
+			return Host.objects.Where(o => o.active && !o.asset && o.tag == tag).ToArray();
+		}
 	}
 
 	public class Component : Object
