@@ -17,7 +17,7 @@ public static class Program
 		string line;
 		while (!Host.quit && (line = Console.ReadLine()) != null)
 		{
-			string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+			string[] words = line.Split('#')[0].Split(' ', StringSplitOptions.RemoveEmptyEntries);
 			if (words.Length == 0) continue;
 			try
 			{
@@ -92,7 +92,9 @@ public static class Program
 	static string Describe(GameObject go)
 	{
 		var text = go.GetComponent<GUIText>();
+		var sprite = go.GetComponent<SpriteRenderer>();
 		return go.name + ": active " + go.active + " position " + go.transform.position + " scale " + go.transform.localScale
+			+ (sprite == null ? "" : " alpha " + sprite.color.a)
 			+ (text == null ? "" : " text \"" + text.text.Replace("\n", "\\n") + "\"");
 	}
 }

@@ -56,7 +56,7 @@ public static class Scenes
 
 	static GameObject Camera(Transform parent, params Type[] components)
 	{
-		GameObject go = Make("Main Camera", parent, typeof(Camera));
+		GameObject go = Make("camera", parent, typeof(Camera));
 		go.tag = "MainCamera";
 		go.transform.position = new Vector3(0, 0, -10);
 		foreach (Type type in components) go.AddComponent(type);
@@ -146,8 +146,9 @@ public static class Scenes
 
 		GameObject shop = Make("innerShop", null, typeof(InnerShop));
 		shop.tag = "Shop";
-		shop.transform.position = new Vector3(100, 0, 0);
-		Make("shopCamera", shop.transform, typeof(Camera), typeof(ShopCamera)).tag = "MainCamera";
+		GameObject shopCamera = Make("shopCamera", shop.transform, typeof(Camera), typeof(ShopCamera));
+		shopCamera.tag = "MainCamera";
+		shopCamera.transform.position = new Vector3(100, 0, -10);
 		ShopContent(shop.transform);
 		Button("backToGame", shop.transform, typeof(BackToGame)).GetComponent<BackToGame>().game = game.transform;
 		Dialogs(shop.transform);

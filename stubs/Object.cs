@@ -64,7 +64,7 @@ namespace UnityEngine
 		{
 			foreach (FieldInfo f in from.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 			{
-				if (f.IsNotSerialized) continue;
+				if (f.IsDefined(typeof(NonSerializedAttribute))) continue;
 				object value = f.GetValue(from);
 				if (value is Object o && map.ContainsKey(o))
 					value = map[o];
@@ -138,7 +138,7 @@ namespace UnityEngine
 		{
 			Component c = Attach((Component) Activator.CreateInstance(type));
 			foreach (FieldInfo f in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
-				if (!f.IsNotSerialized && f.GetValue(c) == null)
+				if (!f.IsDefined(typeof(NonSerializedAttribute)) && f.GetValue(c) == null)
 					f.SetValue(c, f.FieldType.IsArray ? Array.CreateInstance(f.FieldType.GetElementType(), 0) : f.FieldType == typeof(string) ? "" : null);
 			if (active) Host.Wake(c);
 			return c;

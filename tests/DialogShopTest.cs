@@ -49,7 +49,6 @@ public class DialogShopTest : World
 		Assert.Equal("pay(100)", AndroidJavaObject.calls[1]);
 		Tap("close");
 		Assert.False(Dialog.dialogShow);
-		Assert.Equal(Camera.mainCamera.transform.position.x, Find("dialogBg").transform.position.x);
 
 		PlayerStatus.health = 0;
 		Host.Frames(2);
@@ -68,6 +67,7 @@ public class DialogShopTest : World
 		Assert.False(Find("game").active);
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(5 / 3f, Camera.mainCamera.aspect);
+		Assert.Equal(100, Find("dialogBg").transform.position.x);
 
 		Host.Click(Find("backToGame"));
 		Assert.True(Find("game").active);
