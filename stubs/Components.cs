@@ -8,7 +8,7 @@ namespace UnityEngine
 	/// <summary>An orthographic camera; its view is 2 x orthographicSize high.</summary>
 	public class Camera : Behaviour
 	{
-		public float orthographicSize = 2.4f;
+		private float orthographicSize = 2.4f;
 		private float fixedAspect;
 
 		public float aspect
@@ -21,7 +21,7 @@ namespace UnityEngine
 		{
 			return Host.objects.Where(o => o.active && !o.asset).Select(o => o.GetComponent<Camera>()).Where(c => c != null && c.enabled);
 		}
-		public static Camera mainCamera { get { return Active().FirstOrDefault(c => c.tag == "MainCamera"); } }
+		public static Camera mainCamera { get { return Active().FirstOrDefault(c => c.gameObject.tag == "MainCamera"); } }
 		public static Camera[] allCameras { get { return Active().ToArray(); } }
 		public static int allCamerasCount { get { return Active().Count(); } }
 

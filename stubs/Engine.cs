@@ -22,7 +22,7 @@ namespace UnityEngine
 		private static string levelToLoad;
 		private static GameObject mouseDown, mouseUp;
 		public static bool quit;
-		public static int frameCount;
+		private static int frameCount;
 
 		private class Routine { public MonoBehaviour owner; public Stack<IEnumerator> stack = new Stack<IEnumerator>(); public double wakeAt; public int frame; }
 		private class Contact { public GameObject a, b; public bool entered, ended; }
@@ -364,7 +364,6 @@ namespace UnityEngine
 		public static float fixedDeltaTime = 0.02f;
 		/// <summary>Every frame is one fixed step long, in scaled time.</summary>
 		public static float deltaTime { get { return fixedDeltaTime * timeScale; } }
-		public static float time { get { return (float) now; } }
 	}
 
 	public static class Application
@@ -383,12 +382,12 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None, Space, Escape, LeftControl, UpArrow, DownArrow, RightArrow, LeftArrow
+		Space, Escape, LeftControl, UpArrow, DownArrow, RightArrow, LeftArrow
 	}
 
 	public enum TouchPhase
 	{
-		Began, Moved, Stationary, Ended, Canceled
+		Began, Moved, Ended
 	}
 
 	public struct Touch

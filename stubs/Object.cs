@@ -1,6 +1,5 @@
 // A stand-in for Unity's engine: objects, components and transforms, with Unity 4's active flags.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -90,7 +89,6 @@ namespace UnityEngine
 			GameObject go = target is Component c ? c.gameObject : (GameObject) target;
 			go.transform.root.gameObject.kept = true;
 		}
-		public override string ToString() { return name; }
 	}
 
 	public class GameObject : Object
@@ -102,7 +100,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public int layer;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -198,8 +195,7 @@ namespace UnityEngine
 		internal override bool gone { get { return destroyed || (!ReferenceEquals(owner, null) && owner.destroyed); } }
 		public GameObject gameObject { get { return owner; } }
 		public Transform transform { get { return ReferenceEquals(owner, null) ? null : owner.transform; } }
-		public override string name { get { return owner.name; } set { owner.name = value; } }
-		public string tag { get { return owner.tag; } set { owner.tag = value; } }
+		public override string name { get { return owner.name; } }
 		/// <summary>Unity 4: the active flag of the object this component is on.</summary>
 		public bool active { get { return owner.active; } set { owner.active = value; } }
 
@@ -212,8 +208,6 @@ namespace UnityEngine
 
 		public Rigidbody2D rigidbody2D { get { return GetComponent<Rigidbody2D>(); } }
 		public Collider2D collider2D { get { return GetComponent<Collider2D>(); } }
-		public Camera camera { get { return GetComponent<Camera>(); } }
-		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
@@ -229,7 +223,6 @@ namespace UnityEngine
 		internal bool awoken, started;
 
 		public static void print(object message) { Console.WriteLine(message); }
-		public void StartCoroutine(IEnumerator routine) { Host.StartCoroutine(this, routine); }
 	}
 
 	public class Transform : Component
@@ -268,7 +261,6 @@ namespace UnityEngine
 			}
 		}
 		public Transform root { get { return parent == null ? this : parent.root; } }
-		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int index) { return children[index]; }
 		public Transform FindChild(string name) { return children.FirstOrDefault(c => c.name == name); }
 
