@@ -29,19 +29,16 @@ public static class Scenes
 	/// <summary>A sprite that takes clicks.</summary>
 	static GameObject Button(string name, Transform parent, params Type[] components)
 	{
-		GameObject go = Make(name, parent, typeof(SpriteRenderer), typeof(BoxCollider2D));
-		foreach (Type type in components) go.AddComponent(type);
-		return go;
+		return Make(name, parent, new[] { typeof(SpriteRenderer), typeof(BoxCollider2D) }.Concat(components).ToArray());
 	}
 
 	static GUIText Label(string name, Transform parent, float x, float y, string text, params Type[] components)
 	{
-		GameObject go = Make(name, parent, typeof(GUIText));
+		GameObject go = Make(name, parent, new[] { typeof(GUIText) }.Concat(components).ToArray());
 		go.transform.position = new Vector3(x, y, 0);
 		var label = go.GetComponent<GUIText>();
 		label.fontSize = 20;
 		label.text = text;
-		foreach (Type type in components) go.AddComponent(type);
 		return label;
 	}
 
@@ -56,10 +53,9 @@ public static class Scenes
 
 	static GameObject Camera(Transform parent, params Type[] components)
 	{
-		GameObject go = Make("camera", parent, typeof(Camera));
+		GameObject go = Make("camera", parent, new[] { typeof(Camera) }.Concat(components).ToArray());
 		go.tag = "MainCamera";
 		go.transform.position = new Vector3(0, 0, -10);
-		foreach (Type type in components) go.AddComponent(type);
 		return go;
 	}
 

@@ -104,11 +104,9 @@ namespace UnityEngine
 				if (r.frame < frameCount && Time.now >= r.wakeAt) Step(r);
 			Time.now += Time.deltaTime;
 			frameCount++;
-			foreach (var pair in doomed.Where(p => p.Value <= Time.now).ToList())
-			{
-				doomed.Remove(pair);
-				Kill(pair.Key);
-			}
+			var due = doomed.Where(p => p.Value <= Time.now).ToList();
+			doomed.RemoveAll(p => p.Value <= Time.now);
+			foreach (var pair in due) Kill(pair.Key);
 			Input.Clear();
 			if (levelToLoad != null)
 			{

@@ -30,7 +30,7 @@ namespace UnityEngine
 		public static Object Instantiate(Object original)
 		{
 			GameObject source = original is Component c ? c.gameObject : (GameObject) original;
-			var map = new Dictionary<object, object>();
+			var map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
 			GameObject copy = Clone(source, map);
 			copy.name = source.name + "(Clone)";
 			foreach (var pair in map)

@@ -20,9 +20,7 @@ public class LevelTest : World
 
 	static GameObject Zone<T>(bool trigger = true, int layer = 0) where T : Component
 	{
-		GameObject zone = Make(typeof(T).Name, layer, typeof(T));
-		zone.AddComponent<BoxCollider2D>().isTrigger = trigger;
-		return zone;
+		return Zone(typeof(T).Name, layer, trigger, typeof(T));
 	}
 
 	static T Of<T>(GameObject go) where T : Component { return go.GetComponent<T>(); }

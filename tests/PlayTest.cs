@@ -18,13 +18,6 @@ public class PlayTest : World
 		Host.Frame();
 	}
 
-	static GameObject Zone(string name, int layer, params System.Type[] components)
-	{
-		GameObject zone = Make(name, layer, components);
-		zone.AddComponent<BoxCollider2D>().isTrigger = true;
-		return zone;
-	}
-
 	[Fact]
 	public void PlayerRunsClimbsAndFliesByTheDirection()
 	{
@@ -46,7 +39,7 @@ public class PlayTest : World
 		Assert.False(Find("finger").active);
 
 		Host.Leave(Find("ground"), player);
-		Host.Touch(Zone("ladder", 14), player);
+		Host.Touch(Zone("ladder", 14, true), player);
 		Host.Key(KeyCode.UpArrow, true);
 		Host.Frames(3);
 		Assert.True(player.rigidbody2D.isKinematic);
@@ -122,14 +115,14 @@ public class PlayTest : World
 		Assert.True(Find("wing").active && PlayerControl.hasWing);
 		Assert.False(Find("pickup").active);
 
-		Host.Touch(Zone("delete", 0, typeof(DeleteTools)), player);
+		Host.Touch(Zone("delete", 0, true, typeof(DeleteTools)), player);
 		Host.Frame();
 		Assert.Equal(-1, PlayerStatus.player.tool);
 		Assert.False(Find("wing").active || PlayerControl.hasWing);
 
 		GameObject bolt = Make("bolt", 0);
 		bolt.active = false;
-		GameObject check = Zone("check", 0, typeof(ThumderCheck));
+		GameObject check = Zone("check", 0, true, typeof(ThumderCheck));
 		check.GetComponent<ThumderCheck>().obj = bolt.transform;
 		Host.Touch(check, player);
 		Host.Frame();
@@ -141,7 +134,7 @@ public class PlayTest : World
 		Host.Frame();
 		Assert.True(bolt.active);
 
-		GameObject rain = Zone("rain", 0, typeof(Rain));
+		GameObject rain = Zone("rain", 0, true, typeof(Rain));
 		rain.GetComponent<Rain>().obj = Make("drop", 0).transform;
 		PlayerStatus.player.tool = 1;
 		Host.Touch(rain, player);

@@ -44,4 +44,12 @@ public abstract class World
 		foreach (Type type in components) go.AddComponent(type);
 		return go;
 	}
+
+	/// <summary>An object with the components and a box collider, a trigger or solid.</summary>
+	protected static GameObject Zone(string name, int layer, bool trigger, params Type[] components)
+	{
+		GameObject zone = Make(name, layer, components);
+		zone.AddComponent<BoxCollider2D>().isTrigger = trigger;
+		return zone;
+	}
 }
