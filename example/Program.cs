@@ -1,13 +1,14 @@
 using System;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
 /// Plays the host: loads the menu, then reads commands from standard input, one a line, and turns
-/// them into input, contacts and frames. Every command runs at least one frame.
+/// them into input, contacts and frames. Every command runs at least one frame, but one that prints the usage line.
 /// </summary>
 public static class Program
 {
-	const string Usage = "usage: frames N | click NAME | tap NAME | key K | release K | press K | contact A [B] | leave A [B] | show [NAME]";
+	const string Usage = "usage: frames N | click NAME | tap NAME | key K | release K | press K | touch PHASE X Y [PHASE X Y] | contact A [B] | leave A [B] | show [NAME]";
 
 	public static void Main()
 	{
@@ -57,6 +58,15 @@ public static class Program
 					Host.Frame();
 				}
 				return true;
+			case "touch":
+				if (words.Length != 4 && words.Length != 7) return false;
+				Input.touches = Enumerable.Range(0, words.Length / 3).Select(i => new Touch
+				{
+					phase = (TouchPhase) Enum.Parse(typeof(TouchPhase), words[1 + 3 * i]),
+					position = new Vector2(float.Parse(words[2 + 3 * i]), float.Parse(words[3 + 3 * i]))
+				}).ToArray();
+				Host.Frame();
+				return true;
 			case "contact":
 			case "leave":
 				GameObject a = Find(arg), b = words.Length > 2 ? Find(words[2]) : GameObject.FindWithTag("Player");
@@ -93,8 +103,10 @@ public static class Program
 	{
 		var text = go.GetComponent<GUIText>();
 		var sprite = go.GetComponent<SpriteRenderer>();
+		var body = go.GetComponent<Rigidbody2D>();
 		return go.name + ": active " + go.active + " position " + go.transform.position + " scale " + go.transform.localScale
 			+ (sprite == null ? "" : " alpha " + sprite.color.a)
+			+ (body == null ? "" : " force " + body.force)
 			+ (text == null ? "" : " text \"" + text.text.Replace("\n", "\\n") + "\"");
 	}
 }

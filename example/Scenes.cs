@@ -114,6 +114,12 @@ public static class Scenes
 		Solid("monster", game.transform, 11, 2, -0.3f).AddComponent<Monsters>();
 		GameObject pickup = Make("pickup", game.transform, typeof(GetTool));
 		pickup.AddComponent<BoxCollider2D>().isTrigger = true;
+		Solid("ladder", game.transform, 14, -1, 0).GetComponent<BoxCollider2D>().isTrigger = true;
+		GameObject boss = Solid("boss", game.transform, 11, 3, -0.3f);
+		boss.AddComponent<Monsters>().blood = 2;
+		boss.AddComponent<Boss>().bossName = "boss";
+		boss.AddComponent<Success>();
+		Make("bossBar", game.transform, typeof(Blood)).GetComponent<Blood>().boss = boss.transform;
 
 		GameObject player = Solid("Player", game.transform, 9, 0, 0);
 		player.tag = "Player";
@@ -264,6 +270,7 @@ public static class Scenes
 		Camera(null, typeof(ScreenAdaptive));
 		ShopContent(null);
 		Button("back", null, typeof(ShopBackToMenu));
+		Make("BackToMenu", null, typeof(BackToMenu));
 		Dialogs(null);
 	}
 

@@ -173,8 +173,8 @@ namespace UnityEngine
 		{
 			foreach (Contact c in contacts.ToList())
 			{
-				if (c.a == null || c.b == null) { contacts.Remove(c); continue; }
-				Collider2D ca = c.a.GetComponent<Collider2D>(), cb = c.b.GetComponent<Collider2D>();
+				Collider2D ca = c.a == null ? null : c.a.GetComponent<Collider2D>(), cb = c.b == null ? null : c.b.GetComponent<Collider2D>();
+				if (ca == null || cb == null) { contacts.Remove(c); continue; }
 				bool on = c.a.active && c.b.active && ca.enabled && cb.enabled && !Physics2D.GetIgnoreLayerCollision(c.a.layer, c.b.layer);
 				if (c.ended) contacts.Remove(c);
 				if (!on || (c.ended && !c.entered)) continue;
@@ -385,7 +385,7 @@ namespace UnityEngine
 
 	public enum TouchPhase
 	{
-		Began, Moved, Ended
+		Began, Moved, Stationary, Ended
 	}
 
 	public struct Touch

@@ -60,6 +60,8 @@ public class DialogShopTest : World
 	[Fact]
 	public void ShopInPlayPausesTheGameAndReturnsToTheDeathDialog()
 	{
+		Screen.width = 1024;
+		Screen.height = 600;
 		Dead();
 		Tap("gotoshop2");
 		Host.Frame();
