@@ -19,7 +19,7 @@ namespace UnityEngine
 
 		private static IEnumerable<Camera> Active()
 		{
-			return Host.objects.Where(o => o.active && !o.asset).Select(o => o.GetComponent<Camera>()).Where(c => c != null && c.enabled);
+			return Host.objects.Where(o => o.active).Select(o => o.GetComponent<Camera>()).Where(c => c != null && c.enabled);
 		}
 		public static Camera mainCamera { get { return Active().FirstOrDefault(c => c.gameObject.tag == "MainCamera"); } }
 		public static Camera[] allCameras { get { return Active().ToArray(); } }

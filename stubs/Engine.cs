@@ -296,7 +296,7 @@ namespace UnityEngine
 			if (method == null) return;
 			ParameterInfo[] parameters = method.GetParameters();
 			object[] args = parameters.Length == 0 ? new object[0]
-				: new[] { value == null || parameters[0].ParameterType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, parameters[0].ParameterType) };
+				: new[] { Boo.Lang.Runtime.RuntimeServices.Coerce(value, parameters[0].ParameterType) };
 			try
 			{
 				object result = method.Invoke(b, args);

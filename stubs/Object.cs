@@ -175,16 +175,16 @@ namespace UnityEngine
 
 		public static GameObject Find(string name)
 		{
-			return Host.objects.FirstOrDefault(o => o.active && !o.asset && o.name == name);
+			return Host.objects.FirstOrDefault(o => o.active && o.name == name);
 		}
 		public static GameObject FindGameObjectWithTag(string tag)
 		{
-			return Host.objects.FirstOrDefault(o => o.active && !o.asset && o.tag == tag);
+			return Host.objects.FirstOrDefault(o => o.active && o.tag == tag);
 		}
 		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
-			return Host.objects.Where(o => o.active && !o.asset && o.tag == tag).ToArray();
+			return Host.objects.Where(o => o.active && o.tag == tag).ToArray();
 		}
 	}
 

@@ -4,7 +4,7 @@ using Xunit;
 /// <summary>Jobs 18 to 21: dialogs, the shop in play and on its own, and the payment callbacks.</summary>
 public class DialogShopTest : World
 {
-	static void Tap(string name) { Host.Tap(Find(name).GetComponent<GUIText>() ?? (GUIElement) Find(name).GetComponent<GUITexture>()); }
+	static void Tap(string name) { Host.Tap(Find(name).GetComponent<GUIElement>()); }
 
 	static void Dead()
 	{
