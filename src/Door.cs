@@ -46,7 +46,8 @@ public class Door : MonoBehaviour
 
 	public virtual void OnTriggerExit2D(Collider2D col)
 	{
-		// Leaving resets the wait, so the 2 seconds must be spent in one stay.
-		stayTimer = 0;
+		// The player leaving resets the wait, so the 2 seconds must be spent in one stay.
+		if (col.gameObject.layer == 9)
+			stayTimer = 0;
 	}
 }

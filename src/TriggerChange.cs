@@ -16,21 +16,20 @@ public class TriggerChange : MonoBehaviour
 		// Stops acting once obj has a Rigidbody2D, so the drop happens at most once for each obj.
 		if (!hasTrigger && obj != null && col.gameObject.layer == 9 && obj.gameObject.GetComponent("Rigidbody2D") == null)
 		{
-			// Without redoFlag, hasTrigger is set on the first stay frame, so later frames skip
-			// this block and the timer cannot pass changeTime unless it is zero or less.
-			if (!redoFlag)
-				hasTrigger = true;
 			timer += Time.deltaTime;
 			if (timer > changeTime)
 			{
+				// Without redoFlag, hasTrigger is set once the drop happens, so later frames skip this block.
+				if (!redoFlag)
+					hasTrigger = true;
 				obj.gameObject.AddComponent("Rigidbody2D");
 				if (obj.gameObject.GetComponent("Trip") == null)
 					obj.gameObject.AddComponent("Trip");
 				// Locks rotation so the falling object drops without spinning.
 				obj.rigidbody2D.fixedAngle = true;
+				if (destroyFlag)
+					UnityEngine.Object.Destroy(this.gameObject, 0);
 			}
-			if (destroyFlag)
-				UnityEngine.Object.Destroy(this.gameObject, 0);
 		}
 	}
 	

@@ -31,16 +31,15 @@ public class TriggerShoot : MonoBehaviour
 	{
 		if (col.gameObject.layer == 9 && !hasTrigger)
 		{
-			// Without redoFlag only the first stay frame gets past the check, so timer gains just
-			// one frame and no shot fires unless that frame is longer than 1/createSpeed; with
-			// redoFlag the shooter stays armed and fires repeatedly.
-			if (!redoFlag)
-				hasTrigger = true;
 			Physics2D.IgnoreLayerCollision(8, 10, true);
 			// createSpeed scales the rate; at 1 a shot fires about once per second of stay.
 			timer += Time.deltaTime * createSpeed;
 			if (timer > 1)
 			{
+				// Without redoFlag the shooter disarms after its first shot; with redoFlag it stays
+				// armed and fires repeatedly.
+				if (!redoFlag)
+					hasTrigger = true;
 				Transform TmpObj = null;
 				if (newFlag)
 				{
@@ -61,11 +60,10 @@ public class TriggerShoot : MonoBehaviour
 				TmpObj.rigidbody2D.AddForce(VectorUtil.getDirectionVector(direction) * shootSpeed);
 				// Resetting the timer keeps the shots evenly spaced.
 				timer = 0;
+				// Destroys this trigger after its first shot.
+				if (destroyFlag)
+					UnityEngine.Object.Destroy(this.gameObject, 0);
 			}
-			// Destroys this trigger after the first frame that passes the check, whether or not a
-			// shot fired.
-			if (destroyFlag)
-				UnityEngine.Object.Destroy(this.gameObject, 0);
 		}
 	}
 	

@@ -21,8 +21,8 @@ public class XML : MonoBehaviour{
 		XmlDocument xDoc=ReadXmlFile(path);
 		PlayerBean p=new PlayerBean();
 		XmlNode node=xDoc.SelectSingleNode("initial");
-		// Parsed with the current culture, so the decimal separator must match the device locale.
-		p.position=new Vector2((float)double.Parse(node.SelectSingleNode("position/x").InnerText.ToString()),(float)double.Parse(node.SelectSingleNode("position/y").InnerText.ToString()));
+		// Parsed with the invariant culture: the data uses a dot as decimal separator on every device locale.
+		p.position=new Vector2((float)double.Parse(node.SelectSingleNode("position/x").InnerText.ToString(),System.Globalization.CultureInfo.InvariantCulture),(float)double.Parse(node.SelectSingleNode("position/y").InnerText.ToString(),System.Globalization.CultureInfo.InvariantCulture));
 		p.tool=int.Parse(node.SelectSingleNode("tool").InnerText.ToString());
 		p.shellNum=int.Parse(node.SelectSingleNode("shellNum").InnerText.ToString());
 		p.armorNum=int.Parse(node.SelectSingleNode("armorNum").InnerText.ToString());

@@ -9,13 +9,14 @@ public class CollideActive : MonoBehaviour
 	
 	virtual public void OnCollisionEnter2D( Collision2D collision )
 	{
-		// hasTrigger is never set, so every layer 9 contact activates all listed objects again.
+		// Only the first layer 9 contact activates the listed objects.
 		if ( collision.gameObject.layer == 9 && !hasTrigger )
 		{
 			for ( int i = 0; i < objs.Length; i++ )
 			{
 				objs[i].active = true;
 			}
+			hasTrigger = true;
 		}
 	}
 }

@@ -22,7 +22,7 @@ public class CollideMove : MonoBehaviour
 			transform.SendMessage( "Reset" );
 			( transform.GetComponent( "Move" ) as Move ).startPosition = startPosition;
 			( transform.GetComponent( "Move" ) as Move ).endPosition = endPosition;
-			( transform.GetComponent( "Move" ) as Move ).speed = 0.1f;
+			( transform.GetComponent( "Move" ) as Move ).speed = speed;
 			hasCollided = true;
 		}
 	}

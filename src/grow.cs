@@ -15,6 +15,8 @@ public class Grow : MonoBehaviour
 	
 	 private bool hasTriggered;
 	
+	 private Transform finalObject;
+	
 	virtual public void Start()
 	{
         // Starting at growTime makes the first stage appear on the first triggered frame.
@@ -30,6 +32,7 @@ public class Grow : MonoBehaviour
 			if ( ( count != 0 && currentObject == null ) || count >= obj.Length )
 			{
 				Reset();
+				return;
 			}
 			
 			timer += Time.deltaTime;
@@ -45,6 +48,10 @@ public class Grow : MonoBehaviour
 				currentObject = ( Transform )UnityEngine.Object.Instantiate( obj[count] );
 				currentObject.position = transform.position;
 				count++;
+				if ( count == obj.Length )
+				{
+					finalObject = currentObject;
+				}
 			}
 		}
 	}
@@ -52,7 +59,7 @@ public class Grow : MonoBehaviour
 	virtual public void OnTriggerEnter2D( Collider2D col )
 	{
 		// Layer 11 starts growth, except while the final stage object is showing.
-		if ( col.gameObject.layer == 11 && currentObject != obj[obj.Length - 1] )
+		if ( col.gameObject.layer == 11 && finalObject == null )
 		{
 			hasTriggered = true;
 		}

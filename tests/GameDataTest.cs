@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -9,7 +10,10 @@ public class GameDataTest : World
 	public void NewGameStartsThePlayerFromTheInitData()
 	{
 		PlayerPrefs.SetInt("style", 1);
+		// A device locale with a comma as decimal separator reads the same data.
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
 		GameObject player = Play("new");
+		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 
 		Assert.Equal("game", Application.loadedLevelName);
 		Assert.Equal(0, PlayerPrefs.GetInt("style"));

@@ -159,10 +159,12 @@ public class LevelTest : World
 
 		GameObject shoot = Zone<TriggerShoot>();
 		Of<TriggerShoot>(shoot).obj = ball.transform;
-		Of<TriggerShoot>(shoot).createSpeed = 60;
+		Of<TriggerShoot>(shoot).createSpeed = 20;
 		Of<TriggerShoot>(shoot).direction = 1;
-		Enter(shoot, 2);
+		Of<TriggerShoot>(shoot).destroyFlag = true;
+		Enter(shoot, 4);
 		Assert.Equal(new Vector2(100, 0), Force("Ball"));
+		Assert.True(shoot == null);
 
 		GameObject atPoint = Zone<TriggerShootAtEnterPoint>();
 		Of<TriggerShootAtEnterPoint>(atPoint).obj = rock.transform;
@@ -182,9 +184,12 @@ public class LevelTest : World
 
 		GameObject change = Zone<TriggerChange>(), falling = Make("falling", 0);
 		Of<TriggerChange>(change).obj = falling.transform;
-		Enter(change, 2);
+		Of<TriggerChange>(change).changeTime = 0.05f;
+		Of<TriggerChange>(change).destroyFlag = true;
+		Enter(change, 4);
 		Assert.True(falling.rigidbody2D.fixedAngle);
 		Assert.NotNull(falling.GetComponent<Trip>());
+		Assert.True(change == null);
 	}
 
 	[Fact]
@@ -211,6 +216,11 @@ public class LevelTest : World
 		Host.Frames(2);
 		Assert.NotNull(Find("stage1(Clone)"));
 		Host.Frames(4);
+		Assert.True(Find("stage1(Clone)") == null && Find("stage2(Clone)") != null);
+		Host.Leave(grow, monster);
+		Host.Frame();
+		Host.Touch(grow, monster);
+		Host.Frames(2);
 		Assert.True(Find("stage1(Clone)") == null && Find("stage2(Clone)") != null);
 
 		GameObject creator = Make("creator", 0, typeof(ShellCreateInterval)), shooter = Make("shooter", 0, typeof(ShellShootInterval)), shower = Make("shower", 0, typeof(ShellShowInterval));
@@ -282,6 +292,7 @@ public class LevelTest : World
 		GameObject move = Make("move", 0, typeof(BoxCollider2D), typeof(Move), typeof(CollideMove));
 		Of<Move>(move).endPosition = new Vector2(1, 0);
 		Of<CollideMove>(move).endPosition = new Vector2(0, 2);
+		Of<CollideMove>(move).speed = 0.5f;
 		GameObject to = Zone<MoveToObject>(), follow = Make("follow", 0, typeof(FollowPlayer)), look = Make("look", 0, typeof(LookAtPlayer));
 		to.AddComponent<Animator>();
 		to.transform.position = new Vector3(2, 0, 0);
@@ -297,7 +308,7 @@ public class LevelTest : World
 		Enter(to, 2);
 		Assert.Equal(1, Of<Animator>(to).GetInteger("status"));
 		Enter(move);
-		Assert.Equal(0.1f, Of<Move>(move).speed);
+		Assert.Equal(0.5f, Of<Move>(move).speed);
 		Assert.Equal(new Vector2(0, 2), Of<Move>(move).endPosition);
 	}
 
