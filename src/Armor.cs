@@ -2,10 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class Armor : MonoBehaviour {
-	public Armor()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		if (Data.audioSwitch)

@@ -3,10 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class DeleteTools : MonoBehaviour {
 	
-	public DeleteTools()
-	{
-	}
-
 	/// <summary>
 	/// Layer 9 is the layer every trigger here tests for the player; entering this area sets tool
 	/// -1, which the Tools component treats as no tool and which also clears hasWing.

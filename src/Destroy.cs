@@ -2,10 +2,6 @@
 public class Destroy : UnityEngine.MonoBehaviour {
 	public int destroyTime;
 	
-	public Destroy()
-	{
-	}
-
 	/// <summary>
 	/// Destroys this object destroyTime seconds after it starts.
 	/// </summary>

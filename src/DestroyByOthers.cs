@@ -3,10 +3,6 @@ public class DestroyByOthers : UnityEngine.MonoBehaviour {
 	public float time;
 	public UnityEngine.Transform obj;
 	
-	public DestroyByOthers()
-	{
-	}
-
 	/// <summary>
 	/// Once obj is gone, this object is destroyed time seconds later.
 	/// </summary>

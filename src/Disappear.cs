@@ -9,9 +9,6 @@ public class Disappear : UnityEngine.MonoBehaviour {
         totalTime = 3;
     }
 
-    static Disappear() {
-    }
-
     /// <summary>
     /// Fade step per frame, assuming 60 frames a second: with totalTime 3, step is 1/180, so alpha
     /// goes from 1 to 0 in about 180 frames.

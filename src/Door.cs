@@ -7,10 +7,6 @@ public class Door : MonoBehaviour
 	private float timer;
 	private float stayTimer;
 
-	public Door()
-	{
-	}
-
 	/// <summary>
 	/// Returns the animator to status 0 once 0.4 seconds have passed since the last teleport.
 	/// </summary>

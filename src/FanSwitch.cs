@@ -5,10 +5,6 @@ public class FanSwitch : MonoBehaviour
 {
 	public Transform checkArea;
 
-	public FanSwitch()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// Sends ChangeDirection every frame while the animator's status is 1.

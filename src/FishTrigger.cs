@@ -9,10 +9,6 @@ public class FishTrigger : MonoBehaviour {
 	private float timer;
 	private bool triggering;
 	
-	public FishTrigger()
-	{
-	}
-
 	public virtual void Start()
 	{
 		timer = time;

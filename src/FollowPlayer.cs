@@ -2,10 +2,6 @@
 public class FollowPlayer : UnityEngine.MonoBehaviour {
 	public float speed;
 	
-	public FollowPlayer()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// Divides the offset by its length to get a unit direction; if the distance is 0 this

@@ -5,10 +5,6 @@ public class GetTool : MonoBehaviour {
 	public int toolNum;
 	public Transform[] otherTools;
 	
-	public GetTool()
-	{
-	}
-
 	public virtual void OnTriggerEnter2D(Collider2D col)
 	{
 		if (col.gameObject.layer == 9)

@@ -2,9 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class InitGame : MonoBehaviour {
-	public InitGame()
-	{
-	}
 	public virtual void Awake()
 	{
 	}

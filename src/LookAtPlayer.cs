@@ -3,10 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class LookAtPlayer : MonoBehaviour {
 	
-	public LookAtPlayer()
-	{
-	}
-
 	public virtual void Update()
 	{
 		Vector3 scale = transform.localScale;

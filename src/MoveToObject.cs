@@ -10,10 +10,6 @@ public class MoveToObject : MonoBehaviour
 	private float timer;
 	private bool isCollision;
 
-	public MoveToObject()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// The target is found by name "player" and aimed 1 unit to its left, fixed at Start.

@@ -15,9 +15,6 @@ public class PlayerControl : MonoBehaviour
 	private float x;
 	private float y;
 
-	public PlayerControl() {
-	}
-
 	public virtual void Start() {
 		// Only used to read a world point from screen pixel (1,1).
 		maxPosition = Camera.mainCamera.ScreenToWorldPoint(Vector3.one);

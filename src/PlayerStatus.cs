@@ -10,10 +10,6 @@ public class PlayerStatus : MonoBehaviour
 	private GameObject armor;
 	private string armorPath;
 
-	public PlayerStatus()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		// A style of 0 starts from the init data; any other value loads the saved data.

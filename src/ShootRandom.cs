@@ -5,10 +5,6 @@ public class ShootRandom : MonoBehaviour
 {
 	public int strength;
 
-	public ShootRandom()
-	{
-	}
-
 	public virtual void Start()
 	{
 		float length = 0;

@@ -3,10 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class ShopCamera : MonoBehaviour
 {
-	public ShopCamera()
-	{
-	}
-
 	public virtual void OnEnable()
 	{
 		((Component) this).gameObject.camera.aspect = 5/3f;

@@ -2,10 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class Success : MonoBehaviour {
-	public Success()
-	{
-	}
-
 	public virtual void Update()
 	{
         // Loads the success scene once this monster's blood reaches 0.

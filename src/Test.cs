@@ -4,14 +4,6 @@ using UnityEngine;
 public class Test : MonoBehaviour {
 	public static int testText;
 	
-	public Test()
-	{
-	}
-
-	static Test()
-	{
-	}
-
 	public virtual void Update()
 	{
 		((Component) transform).guiText.text = PlayerStatus.health + string.Empty;

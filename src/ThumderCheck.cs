@@ -4,10 +4,6 @@ using UnityEngine;
 public class ThumderCheck : MonoBehaviour {
 	public Transform obj;
 	
-	public ThumderCheck()
-	{
-	}
-
 	public virtual void OnTriggerEnter2D(Collider2D col)
 	{
 		// With tool 3 this shows obj and removes this trigger after 3 seconds.

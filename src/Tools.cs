@@ -6,10 +6,6 @@ public class Tools : MonoBehaviour
 {
 	public Transform[] tools;
 
-	public Tools()
-	{
-	}
-
 	public virtual void GetTool(int toolNum)
 	{
 		// -1 also takes the wing away; every tool whose index is not toolNum is hidden.

@@ -2,10 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class Wing : MonoBehaviour {
-	public Wing()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// Sets hasWing every frame while enabled; disabling clears it.

@@ -2,10 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class InnerShop : MonoBehaviour {
-	public InnerShop()
-	{
-	}
-
 	public virtual void OnEnable()
 	{
 		Time.timeScale = 1;
