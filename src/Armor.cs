@@ -5,9 +5,9 @@ public class Armor : MonoBehaviour {
 	public virtual void Awake()
 	{
 		if (Data.audioSwitch)
-			((AudioSource) ((Component) transform).GetComponent(typeof(AudioSource))).enabled = true;
+			((AudioSource) transform.GetComponent(typeof(AudioSource))).enabled = true;
 		else
-			((AudioSource) ((Component) transform).GetComponent(typeof(AudioSource))).enabled = false;
+			((AudioSource) transform.GetComponent(typeof(AudioSource))).enabled = false;
 	}
 
 	/// <summary>

@@ -1,5 +1,7 @@
+using UnityEngine;
+
 [System.Serializable]
-public class Destroy : UnityEngine.MonoBehaviour {
+public class Destroy : MonoBehaviour {
 	public int destroyTime;
 	
 	/// <summary>

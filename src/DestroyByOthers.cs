@@ -1,7 +1,9 @@
+using UnityEngine;
+
 [System.Serializable]
-public class DestroyByOthers : UnityEngine.MonoBehaviour {
+public class DestroyByOthers : MonoBehaviour {
 	public float time;
-	public UnityEngine.Transform obj;
+	public Transform obj;
 	
 	/// <summary>
 	/// Once obj is gone, this object is destroyed time seconds later.

@@ -1,5 +1,7 @@
+using UnityEngine;
+
 [System.Serializable]
-public class Disappear : UnityEngine.MonoBehaviour {
+public class Disappear : MonoBehaviour {
     public float totalTime;
     private float step;
     [System.NonSerialized]
@@ -14,12 +16,12 @@ public class Disappear : UnityEngine.MonoBehaviour {
     /// goes from 1 to 0 in about 180 frames.
     /// </summary>
     public virtual void Start() {
-        step = 1.0f / ((float) (totalTime * 60));
+        step = 1.0f / (totalTime * 60);
     }
 
     public virtual void Update() {
-        UnityEngine.SpriteRenderer spriteRenderer = (UnityEngine.SpriteRenderer) ((UnityEngine.Component) this.transform).GetComponent(typeof(UnityEngine.SpriteRenderer));
-        UnityEngine.Color color = spriteRenderer.color;
+        SpriteRenderer spriteRenderer = (SpriteRenderer) this.transform.GetComponent(typeof(SpriteRenderer));
+        Color color = spriteRenderer.color;
         // trigger is static, so every Disappear fades or resets together; clearing it snaps alpha
         // back to 1.
         if (trigger) {

@@ -13,21 +13,21 @@ public class Door : MonoBehaviour
 	public virtual void Update()
 	{
 		if (timer >= 0.4f)
-			((UnityEngine.Animator) ((UnityEngine.Component) this).GetComponent(typeof(UnityEngine.Animator))).SetInteger("status", 0);
+			((Animator) this.GetComponent(typeof(Animator))).SetInteger("status", 0);
 		else
-			timer += UnityEngine.Time.deltaTime;
+			timer += Time.deltaTime;
 	}
 
 	public virtual void OnTriggerStay2D(Collider2D col)
 	{
 		if (col.gameObject.layer == 9)
 		{
-			stayTimer += UnityEngine.Time.deltaTime;
+			stayTimer += Time.deltaTime;
 			// The player must stand in the door for more than 2 seconds; stayTimer keeps counting
 			// while they stay, so they are moved again on each later frame.
 			if (stayTimer > 2)
             {
-                ((UnityEngine.Animator) this.GetComponent(typeof(UnityEngine.Animator))).SetInteger("status", 1);
+                ((Animator) this.GetComponent(typeof(Animator))).SetInteger("status", 1);
 				timer = 0;
 				// x and y are copied from nextDoor one at a time, while z stays the player's own.
 				Vector3 position = col.transform.position;

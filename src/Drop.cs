@@ -32,7 +32,7 @@ public class Drop : MonoBehaviour
 				Transform newObj = null;
 				// Each copy spawns at this object's position, and a new random delay follows.
 				newObj = (Transform) UnityEngine.Object.Instantiate(obj);
-				((UnityEngine.Component) newObj).transform.position = ((UnityEngine.Component) transform).transform.position;
+				newObj.position = transform.position;
 				timer = UnityEngine.Random.Range(1, 6) * 0.1f * interval;
 			}
 		}

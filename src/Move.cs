@@ -1,7 +1,9 @@
+using UnityEngine;
+
 [System.Serializable]
-public class Move : UnityEngine.MonoBehaviour {
-    public UnityEngine.Vector2 startPosition;
-    public UnityEngine.Vector2 endPosition;
+public class Move : MonoBehaviour {
+    public Vector2 startPosition;
+    public Vector2 endPosition;
     public float speed;
     private float timer;
     private bool moveDirectionFlag;
@@ -12,12 +14,12 @@ public class Move : UnityEngine.MonoBehaviour {
 
     public virtual void Update() {
         // timer goes from 0 to 1 over 1/speed seconds; with speed 10 one leg lasts 0.1 seconds.
-        timer += UnityEngine.Time.deltaTime * speed;
+        timer += Time.deltaTime * speed;
         if (timer < 1) {
             if (moveDirectionFlag)
-                ((UnityEngine.Component) this.transform).transform.position = UnityEngine.Vector2.Lerp(startPosition, endPosition, timer);
+                this.transform.position = Vector2.Lerp(startPosition, endPosition, timer);
             else
-                ((UnityEngine.Component) this.transform).transform.position = UnityEngine.Vector2.Lerp(endPosition, startPosition, timer);
+                this.transform.position = Vector2.Lerp(endPosition, startPosition, timer);
         } else {
             // At the end of each leg the direction reverses; the frame on which it turns does not
             // move.

@@ -31,7 +31,7 @@ public class MoveToObject : MonoBehaviour
 		}
 		else
 		{
-			((UnityEngine.Animator) ((UnityEngine.Component) this.transform).GetComponent(typeof(UnityEngine.Animator))).SetInteger("status", 1);
+			((Animator) this.transform.GetComponent(typeof(Animator))).SetInteger("status", 1);
 		}
 	}
 

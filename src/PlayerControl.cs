@@ -46,14 +46,14 @@ public class PlayerControl : MonoBehaviour
 		// Layer 14 is climbable: physics is switched off while inside, so the player does not
 		// fall, and vertical input moves them instead.
 		if (col.gameObject.layer == 14) {
-			((Component) this).gameObject.rigidbody2D.isKinematic = true;
+			gameObject.rigidbody2D.isKinematic = true;
 			climbed = true;
 		}
 	}
 
 	public virtual void OnTriggerExit2D(Collider2D col) {
 		if (col.gameObject.layer == 14) {
-			((Component) this).gameObject.rigidbody2D.isKinematic = false;
+			gameObject.rigidbody2D.isKinematic = false;
 			climbed = false;
 		}
 	}
@@ -67,7 +67,7 @@ public class PlayerControl : MonoBehaviour
 			transform.Translate(x, 0, 0);
 		}
 		if (!hasWing) {
-			((Component) this.transform).rigidbody2D.gravityScale = 1;
+			transform.rigidbody2D.gravityScale = 1;
 			if (climbed && FingerTouch.direction.y != 0) {
 				y = (FingerTouch.direction.y * 0.02f) * PlayerControl.runSpeed;
 				transform.Translate(0, y, 0);
@@ -90,7 +90,7 @@ public class PlayerControl : MonoBehaviour
 		} else {
 			// Flying turns off gravity and lets vertical input move the player anywhere.
 			PlayerStatus.status = 4;
-			((Component) this.transform).rigidbody2D.gravityScale = 0;
+			transform.rigidbody2D.gravityScale = 0;
 			if (FingerTouch.direction.y != 0)
 			{
 				y = (FingerTouch.direction.y * 0.02f) * PlayerControl.runSpeed;
@@ -138,7 +138,7 @@ public class PlayerControl : MonoBehaviour
 			cameraPosition.y = cameraPosition.y + 4.8f;
 			Camera.mainCamera.SendMessage("PreLoad");
 		}
-		((Component) Camera.mainCamera).transform.position = cameraPosition;
+		Camera.mainCamera.transform.position = cameraPosition;
 	}
 
 	public virtual void Fire() {
@@ -155,7 +155,7 @@ public class PlayerControl : MonoBehaviour
 		// jump is cleared after one impulse, so only one jump happens until ground contact sets it
 		// again.
 		if (!hasWing && jump) {
-			((Component) this).rigidbody2D.AddForce(Vector2.up * PlayerControl.jumpSpeed);
+			rigidbody2D.AddForce(Vector2.up * PlayerControl.jumpSpeed);
 			this.jump = false;
 		}
 	}

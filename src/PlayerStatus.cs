@@ -23,27 +23,27 @@ public class PlayerStatus : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((Component) this).transform.position = player.position;
+		transform.position = player.position;
 		{
 			int xx_1 = -1;
-			Vector3 vv_2 = ((Component) this).transform.position;
+			Vector3 vv_2 = transform.position;
 			float tt_3;
 			// Puts the player at z = -1.
 			vv_2.z = tt_3 = xx_1;
 			Vector3 uu_4;
-			((Component) this).transform.position = uu_4 = vv_2;
+			transform.position = uu_4 = vv_2;
 		}
 		// The first shell is always marked as owned.
 		PlayerPrefs.SetInt((Data.shells[0] as GoodsBean).path, 1);
-		((Component) ((Component) this).transform.GetChild(0).GetChild(0)).SendMessage("GetTool", player.tool);
+		transform.GetChild(0).GetChild(0).SendMessage("GetTool", player.tool);
 		// armorNum 0 gets armour at start; SetArmor skips -1.
 		if (player.armorNum == 0) this.SetArmor();
 	}
 
 	public virtual void Update()
 	{
-		player.position = ((Component) this).transform.position;
-		((UnityEngine.Animator) (((Component) this).gameObject.GetComponentInChildren(typeof(UnityEngine.Animator)))).SetInteger("status", status);
+		player.position = transform.position;
+		((Animator) gameObject.GetComponentInChildren(typeof(Animator))).SetInteger("status", status);
 		// At 0 health the dialog opens once with child 2; dialogShow keeps it from opening again.
 		if (health <= 0 && !Dialog.dialogShow)
 		{
@@ -66,10 +66,10 @@ public class PlayerStatus : MonoBehaviour
 		if (player.armorNum != -1)
 		{
 			armorPath = (Data.armors[player.armorNum] as GoodsBean).path;
-			armor = (UnityEngine.GameObject) (Instantiate(Resources.Load("armor/" + armorPath)));
-			armor.transform.position = ((Component) this).transform.position;
-			armor.transform.parent = ((Component) this).transform;
-			armor.transform.localScale = ((Component) this).transform.localScale;
+			armor = (GameObject) Instantiate(Resources.Load("armor/" + armorPath));
+			armor.transform.position = transform.position;
+			armor.transform.parent = transform;
+			armor.transform.localScale = transform.localScale;
 		}
 	}
 

@@ -22,10 +22,10 @@ public class Rotation : MonoBehaviour
 		timer = timer + Time.deltaTime;
 		{
 			// Turns eulerSpeed degrees per frame, reversing every period seconds.
-			float angleZ = ((Component) transform).transform.eulerAngles.z + eulerSpeed * flag;
-			Vector3 angles = ((Component) transform).transform.eulerAngles;
+			float angleZ = transform.eulerAngles.z + eulerSpeed * flag;
+			Vector3 angles = transform.eulerAngles;
 			angles.z = angleZ;
-			((Component) transform).transform.eulerAngles = angles;
+			transform.eulerAngles = angles;
 		}
 		if (timer >= period)
 		{

@@ -19,12 +19,12 @@ public class RotationChange : MonoBehaviour
 		// timer is never reset, so after changeTime it rotates every physics step.
 		if (timer > changeTime)
 		{
-			float angleZ = ((Component) transform).transform.rotation.eulerAngles.z + eulerAnglesZ;
-			Quaternion rotation = ((Component) transform).transform.rotation;
+			float angleZ = transform.rotation.eulerAngles.z + eulerAnglesZ;
+			Quaternion rotation = transform.rotation;
 			Vector3 angles = rotation.eulerAngles;
 			angles.z = angleZ;
 			rotation.eulerAngles = angles;
-			((Component) transform).transform.rotation = rotation;
+			transform.rotation = rotation;
 		}
 	}
 }

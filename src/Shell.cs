@@ -14,9 +14,9 @@ public class Shell : MonoBehaviour
 	public virtual void Awake()
 	{
 		if (Data.audioSwitch)
-			((AudioSource) ((Component) transform).GetComponent(typeof(AudioSource))).enabled = true;
+			((AudioSource) transform.GetComponent(typeof(AudioSource))).enabled = true;
 		else
-			((AudioSource) ((Component) transform).GetComponent(typeof(AudioSource))).enabled = false;
+			((AudioSource) transform.GetComponent(typeof(AudioSource))).enabled = false;
 	}
 
 	public virtual void Start()

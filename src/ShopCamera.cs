@@ -5,6 +5,6 @@ public class ShopCamera : MonoBehaviour
 {
 	public virtual void OnEnable()
 	{
-		((Component) this).gameObject.camera.aspect = 5/3f;
+		gameObject.camera.aspect = 5/3f;
 	}
 }

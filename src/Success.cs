@@ -5,7 +5,7 @@ public class Success : MonoBehaviour {
 	public virtual void Update()
 	{
         // Loads the success scene once this monster's blood reaches 0.
-        if (((Monsters) ((Component) ((Component) transform).GetComponent(typeof(Monsters)))).blood <= 0 )
+        if (((Monsters) transform.GetComponent(typeof(Monsters))).blood <= 0 )
             Application.LoadLevel("success");
 	}
 }

@@ -6,6 +6,6 @@ public class Test : MonoBehaviour {
 	
 	public virtual void Update()
 	{
-		((Component) transform).guiText.text = PlayerStatus.health + string.Empty;
+		transform.guiText.text = PlayerStatus.health + string.Empty;
 	}
 }

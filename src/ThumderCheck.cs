@@ -9,7 +9,7 @@ public class ThumderCheck : MonoBehaviour {
 		// With tool 3 this shows obj and removes this trigger after 3 seconds.
 		if (col.gameObject.layer == 9 && PlayerStatus.player.tool == 3)
 		{
-			((Component) obj).active = true;
+			obj.active = true;
 			Object.Destroy(gameObject, 3f);
 		}
 	}

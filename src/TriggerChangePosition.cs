@@ -41,7 +41,7 @@ public class TriggerChangePosition : MonoBehaviour
 			// Leaving restores the timer and scale, so each stay starts over.
 			timer = time;
 			this.transform.localScale = Vector3.one;
-			(Camera.mainCamera as Camera).SendMessage("PreLoad");
+			Camera.mainCamera.SendMessage("PreLoad");
 		}
 	}
 }
