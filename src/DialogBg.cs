@@ -4,10 +4,9 @@ public class DialogBg : MonoBehaviour
 {
 	public void Update()
 	{
-		bool flag = true;
 		for(int i = 0; i < Camera.allCamerasCount;i ++)
 		{
-		if(Camera.allCameras[i].active == flag)
+		if(Camera.allCameras[i].active)
 		{
 		Vector3 position = transform.position;
 		position.x = Camera.allCameras[i].transform.position.x;

@@ -33,23 +33,22 @@ public class DialogButtonTouchEvent : MonoBehaviour
 		{
 			transform.guiText.fontSize = (int)nomal;
 		
-			ButtonType style = btnStyle;
-			if (style == ButtonType.PAY){
+			if (btnStyle == ButtonType.PAY){
 				Pay();
 			}
-			else if (style == ButtonType.BACKTOMENU){
+			else if (btnStyle == ButtonType.BACKTOMENU){
 				BackToMenu();
 			}
-			else if (style == ButtonType.CANCEL){
+			else if (btnStyle == ButtonType.CANCEL){
 				Cancel();
 			}
-			else if (style == ButtonType.USE){
+			else if (btnStyle == ButtonType.USE){
 				UseRecover();
 			}
-			else if (style == ButtonType.GOTOSHOP){
+			else if (btnStyle == ButtonType.GOTOSHOP){
 				GoToShop();
 			}
-			else if(style == ButtonType.DONTGOTOSHOP)
+			else if(btnStyle == ButtonType.DONTGOTOSHOP)
 			{
 				if(PlayerStatus.health <= 0)
 				{

@@ -25,7 +25,7 @@ public class Disappear : MonoBehaviour {
         // trigger is static, so every Disappear fades or resets together; clearing it snaps alpha
         // back to 1.
         if (trigger) {
-            color.a = color.a - step;
+            color.a -= step;
         } else {
             color.a = 1;
         }

@@ -29,11 +29,9 @@ public class Door : MonoBehaviour
             {
                 ((Animator) this.GetComponent(typeof(Animator))).SetInteger("status", 1);
 				timer = 0;
-				// x and y are copied from nextDoor one at a time, while z stays the player's own.
+				// x and y are copied from nextDoor, while z stays the player's own.
 				Vector3 position = col.transform.position;
 				position.x = nextDoor.position.x;
-				col.transform.position = position;
-				position = col.transform.position;
 				position.y = nextDoor.position.y;
 				col.transform.position = position;
 			}

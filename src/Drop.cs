@@ -29,9 +29,8 @@ public class Drop : MonoBehaviour
 			timer -= Time.deltaTime;
 			if (timer <= 0)
 			{
-				Transform newObj = null;
 				// Each copy spawns at this object's position, and a new random delay follows.
-				newObj = (Transform) UnityEngine.Object.Instantiate(obj);
+				Transform newObj = (Transform) UnityEngine.Object.Instantiate(obj);
 				newObj.position = transform.position;
 				timer = UnityEngine.Random.Range(1, 6) * 0.1f * interval;
 			}

@@ -29,8 +29,6 @@ public class FishTrigger : MonoBehaviour {
 				Vector3 position = newObj.position;
 				// The fish appears 1.5 units to the player's right at the player's height.
 				position.x = player.position.x + 1.5f;
-				newObj.position = position;
-				position = newObj.position;
 				position.y = player.position.y;
 				newObj.position = position;
 				timer = time;

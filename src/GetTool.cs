@@ -14,11 +14,9 @@ public class GetTool : MonoBehaviour {
 			col.transform.FindChild("player").GetChild(0).SendMessage("GetTool", toolNum);
 			PlayerStatus.player.tool = toolNum;
 			transform.active = false;
+			for (int i = 0; i < otherTools.Length; i++)
 			{
-				for (int i = 0; i < otherTools.Length; i++)
-				{
-					otherTools[i].active = true;
-				}
+				otherTools[i].active = true;
 			}
 		}
 	}

@@ -10,8 +10,7 @@ public class GoodsDetail : MonoBehaviour
     public object GetBean()
     {
         ArrayList goods = new ArrayList();
-        GoodsType type = goodsType;
-        if (type == GoodsType.SHELLS){ 
+        if (goodsType == GoodsType.SHELLS){ 
             goods = Data.shells;
             for (int i = 0; i < goods.Count; i++)
             {
@@ -21,7 +20,7 @@ public class GoodsDetail : MonoBehaviour
                 }
             }
         }
-        else if (type == GoodsType.ARMORS){ 
+        else if (goodsType == GoodsType.ARMORS){ 
             goods = Data.armors;
             for (int i = 0; i < goods.Count; i++)
             {

@@ -22,33 +22,32 @@ public class GoodsProperty : MonoBehaviour
 		object beanObject = detail.GetBean();
 		if (!(beanObject is GoodsBean)) beanObject = RuntimeServices.Coerce(beanObject, typeof(GoodsBean));
 		GoodsBean bean = (GoodsBean)beanObject;
-		GoodsText textType = goodsText;
-		if (textType == GoodsText.PATH){
+		if (goodsText == GoodsText.PATH){
 			return bean.path;
 		}
 		else 
-		if (textType == GoodsText.NAME){
+		if (goodsText == GoodsText.NAME){
 			return bean.gname;
 		}
 		else 
-		if (textType == GoodsText.SELLER){
+		if (goodsText == GoodsText.SELLER){
 			return bean.seller;
 		}
 		else 
-		if (textType == GoodsText.PRICE)
+		if (goodsText == GoodsText.PRICE)
         {
             return bean.price + "金币";
 		}
 		else 
-		if (textType == GoodsText.CONTENT){
+		if (goodsText == GoodsText.CONTENT){
 			return bean.content;
 		}
 		else 
-		if (textType == GoodsText.ABOUT){
+		if (goodsText == GoodsText.ABOUT){
 			return bean.about;
 		}
 		else 		
-			if(textType == GoodsText.DURATION){
+			if(goodsText == GoodsText.DURATION){
 				return bean.duration + "秒";
 			}
 			else

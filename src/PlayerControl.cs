@@ -106,8 +106,7 @@ public class PlayerControl : MonoBehaviour
 	/// Sets x scale to the sign of the movement; zero keeps the current facing.
 	/// </summary>
 	public virtual void Forword(float locationX) {
-		Vector3 vector;
-		vector = transform.localScale;
+		Vector3 vector = transform.localScale;
 		if (locationX < 0)
 			vector.x = -1;
 		else if (locationX > 0)

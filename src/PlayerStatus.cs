@@ -24,15 +24,10 @@ public class PlayerStatus : MonoBehaviour
 	public virtual void Start()
 	{
 		transform.position = player.position;
-		{
-			int xx_1 = -1;
-			Vector3 vv_2 = transform.position;
-			float tt_3;
-			// Puts the player at z = -1.
-			vv_2.z = tt_3 = xx_1;
-			Vector3 uu_4;
-			transform.position = uu_4 = vv_2;
-		}
+		// Puts the player at z = -1.
+		Vector3 position = transform.position;
+		position.z = -1;
+		transform.position = position;
 		// The first shell is always marked as owned.
 		PlayerPrefs.SetInt((Data.shells[0] as GoodsBean).path, 1);
 		transform.GetChild(0).GetChild(0).SendMessage("GetTool", player.tool);

@@ -23,7 +23,7 @@ public class Rain : MonoBehaviour {
 		if (rainFlag && Time.timeScale == 1)
 		{
 			Transform newObj = (Transform) Instantiate(obj);
-			newObj.position = new Vector2(0 - (UnityEngine.Random.Range(0, 100) * 0.08f + 12), y);
+			newObj.position = new Vector2(-(UnityEngine.Random.Range(0, 100) * 0.08f + 12), y);
 		}
 	}
 

@@ -19,14 +19,12 @@ public class Rotation : MonoBehaviour
 
 	public virtual void Update()
 	{
-		timer = timer + Time.deltaTime;
-		{
-			// Turns eulerSpeed degrees per frame, reversing every period seconds.
-			float angleZ = transform.eulerAngles.z + eulerSpeed * flag;
-			Vector3 angles = transform.eulerAngles;
-			angles.z = angleZ;
-			transform.eulerAngles = angles;
-		}
+		timer += Time.deltaTime;
+		// Turns eulerSpeed degrees per frame, reversing every period seconds.
+		float angleZ = transform.eulerAngles.z + eulerSpeed * flag;
+		Vector3 angles = transform.eulerAngles;
+		angles.z = angleZ;
+		transform.eulerAngles = angles;
 		if (timer >= period)
 		{
 			timer = 0;

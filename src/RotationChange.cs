@@ -15,7 +15,7 @@ public class RotationChange : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		timer = timer + Time.deltaTime;
+		timer += Time.deltaTime;
 		// timer is never reset, so after changeTime it rotates every physics step.
 		if (timer > changeTime)
 		{

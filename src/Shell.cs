@@ -29,11 +29,10 @@ public class Shell : MonoBehaviour
 
 	public virtual void OnCollisionEnter2D(Collision2D collision)
 	{
-		int layer = collision.gameObject.layer;
 		// Layer 11 is monsters, which lose hit blood.
-		if (layer == 11)
+		if (collision.gameObject.layer == 11)
 		{
-			((Monsters) collision.gameObject.GetComponent("Monsters")).blood = ((Monsters) collision.gameObject.GetComponent("Monsters")).blood - hit;
+			((Monsters) collision.gameObject.GetComponent("Monsters")).blood -= hit;
 		}
 		// The shell is kept only when it hits layer 20.
 		if (collision.gameObject.layer != 20)

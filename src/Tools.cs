@@ -9,7 +9,7 @@ public class Tools : MonoBehaviour
 	public virtual void GetTool(int toolNum)
 	{
 		// -1 also takes the wing away; every tool whose index is not toolNum is hidden.
-		if (toolNum.Equals(-1))
+		if (toolNum == -1)
 			PlayerControl.hasWing = false;
 		for (int i = 0; i < tools.Length; i++)
 		{

@@ -22,8 +22,7 @@ public class TriggerCreate : MonoBehaviour
 		// Without redoFlag this spawns only once, on the first entry.
 		if (col.gameObject.layer == 9 && !hasTrigger)
 		{
-			Transform TmpObj = null;
-			TmpObj = (UnityEngine.Object.Instantiate(obj) as Transform);
+			Transform TmpObj = UnityEngine.Object.Instantiate(obj) as Transform;
 			// Sets a world position from the Vector2, so z becomes 0.
 			TmpObj.position = position;
 			TmpObj.localScale = scale;

@@ -22,8 +22,7 @@ public class TriggerShootAtEnterPoint : MonoBehaviour
 	{
 		if (col.gameObject.layer == 9 && !hasTrigger)
 		{
-			Transform TmpObj = null;
-			TmpObj = (UnityEngine.Object.Instantiate(obj) as Transform);
+			Transform TmpObj = UnityEngine.Object.Instantiate(obj) as Transform;
 			Vector3 tmpPosition = TmpObj.position;
 			// Spawns 0.3 units to the right of the entering body, at the fixed height positionY.
 			tmpPosition.x = col.transform.position.x + 0.3f;

@@ -36,10 +36,9 @@ public class TripShoot : MonoBehaviour
 			{
 				Transform TmpObj = (UnityEngine.Object.Instantiate(obj) as Transform);
 				TmpObj.position = position;
-				Quaternion pTmpObjRotation = TmpObj.transform.rotation;
-				Vector3 pTmpObjRotationEulerAngles = rotation;
-				pTmpObjRotation.eulerAngles = pTmpObjRotationEulerAngles;
-				TmpObj.transform.rotation = pTmpObjRotation;
+				Quaternion objRotation = TmpObj.transform.rotation;
+				objRotation.eulerAngles = rotation;
+				TmpObj.transform.rotation = objRotation;
 				// Needs an object named "game" in the scene, and the prefab must have a
 				// Rigidbody2D.
 				TmpObj.parent = GameObject.Find("game").transform;

@@ -22,10 +22,10 @@ public class XML : MonoBehaviour{
 		PlayerBean p=new PlayerBean();
 		XmlNode node=xDoc.SelectSingleNode("initial");
 		// Parsed with the invariant culture: the data uses a dot as decimal separator on every device locale.
-		p.position=new Vector2((float)double.Parse(node.SelectSingleNode("position/x").InnerText.ToString(),System.Globalization.CultureInfo.InvariantCulture),(float)double.Parse(node.SelectSingleNode("position/y").InnerText.ToString(),System.Globalization.CultureInfo.InvariantCulture));
-		p.tool=int.Parse(node.SelectSingleNode("tool").InnerText.ToString());
-		p.shellNum=int.Parse(node.SelectSingleNode("shellNum").InnerText.ToString());
-		p.armorNum=int.Parse(node.SelectSingleNode("armorNum").InnerText.ToString());
+		p.position=new Vector2((float)double.Parse(node.SelectSingleNode("position/x").InnerText,System.Globalization.CultureInfo.InvariantCulture),(float)double.Parse(node.SelectSingleNode("position/y").InnerText,System.Globalization.CultureInfo.InvariantCulture));
+		p.tool=int.Parse(node.SelectSingleNode("tool").InnerText);
+		p.shellNum=int.Parse(node.SelectSingleNode("shellNum").InnerText);
+		p.armorNum=int.Parse(node.SelectSingleNode("armorNum").InnerText);
 		return p;
 	}
 	/// <summary>
@@ -37,12 +37,12 @@ public class XML : MonoBehaviour{
 		ArrayList list=new ArrayList();
 		for(int i=0;i<nodes.Count;i++){
 			GoodsBean gb=new GoodsBean();
-			gb.path=nodes[i].SelectSingleNode("path").InnerText.ToString();
-			gb.gname=nodes[i].SelectSingleNode("name").InnerText.ToString();
-			gb.seller=nodes[i].SelectSingleNode("seller").InnerText.ToString();
-			gb.price=int.Parse(nodes[i].SelectSingleNode("price").InnerText.ToString());
-			gb.content=nodes[i].SelectSingleNode("content").InnerText.ToString();
-			gb.about=nodes[i].SelectSingleNode("about").InnerText.ToString();
+			gb.path=nodes[i].SelectSingleNode("path").InnerText;
+			gb.gname=nodes[i].SelectSingleNode("name").InnerText;
+			gb.seller=nodes[i].SelectSingleNode("seller").InnerText;
+			gb.price=int.Parse(nodes[i].SelectSingleNode("price").InnerText);
+			gb.content=nodes[i].SelectSingleNode("content").InnerText;
+			gb.about=nodes[i].SelectSingleNode("about").InnerText;
 			list.Add(gb);
 		}
 		return list;
@@ -56,13 +56,13 @@ public class XML : MonoBehaviour{
 		ArrayList list=new ArrayList();
 		for(int i=0;i<nodes.Count;i++){
 			GoodsBean gb=new GoodsBean();
-			gb.path=nodes[i].SelectSingleNode("path").InnerText.ToString();
-			gb.gname=nodes[i].SelectSingleNode("name").InnerText.ToString();
-			gb.seller=nodes[i].SelectSingleNode("seller").InnerText.ToString();
-			gb.price=int.Parse(nodes[i].SelectSingleNode("price").InnerText.ToString());
-			gb.content=nodes[i].SelectSingleNode("content").InnerText.ToString();
-			gb.about=nodes[i].SelectSingleNode("about").InnerText.ToString();
-			gb.duration=int.Parse(nodes[i].SelectSingleNode("duration").InnerText.ToString());
+			gb.path=nodes[i].SelectSingleNode("path").InnerText;
+			gb.gname=nodes[i].SelectSingleNode("name").InnerText;
+			gb.seller=nodes[i].SelectSingleNode("seller").InnerText;
+			gb.price=int.Parse(nodes[i].SelectSingleNode("price").InnerText);
+			gb.content=nodes[i].SelectSingleNode("content").InnerText;
+			gb.about=nodes[i].SelectSingleNode("about").InnerText;
+			gb.duration=int.Parse(nodes[i].SelectSingleNode("duration").InnerText);
 			list.Add(gb);
 		}
 		return list;

@@ -8,11 +8,9 @@ public class ClickDie : MonoBehaviour
 		// Pressing shrinks x and y to 0.95 as press feedback.
 		if ( Time.timeScale == 1 )
 		{
-			float x = 0.95f;
-			float y = 0.95f;
 			Vector3 scale = transform.localScale;
-			scale.x = x;
-			scale.y = y;
+			scale.x = 0.95f;
+			scale.y = 0.95f;
 			transform.localScale = scale;
 		}
 	}
@@ -21,11 +19,9 @@ public class ClickDie : MonoBehaviour
 	{
 		if ( Time.timeScale == 1 )
 		{
-			int x = 1;
-			int y = 1;
 			Vector3 scale = transform.localScale;
-			scale.x = x;
-			scale.y = y;
+			scale.x = 1;
+			scale.y = 1;
 			transform.localScale = scale;
 			// Releasing restores scale 1 and costs the player one health, unless time scale is not
 			// 1.
