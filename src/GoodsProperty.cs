@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [System.Serializable]
@@ -19,9 +18,7 @@ public class GoodsProperty : MonoBehaviour
 	public String GetText()
 	{
 		GoodsDetail detail = transform.parent.parent.parent.GetComponent(typeof(GoodsDetail)) as GoodsDetail;
-		object beanObject = detail.GetBean();
-		if (!(beanObject is GoodsBean)) beanObject = RuntimeServices.Coerce(beanObject, typeof(GoodsBean));
-		GoodsBean bean = (GoodsBean)beanObject;
+		GoodsBean bean = (GoodsBean)detail.GetBean();
 		if (goodsText == GoodsText.PATH){
 			return bean.path;
 		}

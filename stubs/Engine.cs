@@ -295,8 +295,9 @@ namespace UnityEngine
 			}
 			if (method == null) return;
 			ParameterInfo[] parameters = method.GetParameters();
-			object[] args = parameters.Length == 0 ? new object[0]
-				: new[] { Boo.Lang.Runtime.RuntimeServices.Coerce(value, parameters[0].ParameterType) };
+			Type type = parameters.Length == 0 ? null : parameters[0].ParameterType;
+			object[] args = type == null ? new object[0]
+				: new[] { value == null || type.IsInstanceOfType(value) ? value : Convert.ChangeType(value, type) };
 			try
 			{
 				object result = method.Invoke(b, args);
