@@ -7,7 +7,7 @@ public class DialogButtonTouchEvent : MonoBehaviour
     public int money;
 	public Transform shop;
 	private float click;
-	private float nomal;
+	private float normal;
 	public void Start()
 	{
 		transform.guiText.fontSize = (int)(transform.guiText.fontSize * ScreenAdaptive.ratioWidth);
@@ -15,7 +15,7 @@ public class DialogButtonTouchEvent : MonoBehaviour
 		offset.x *= ScreenAdaptive.ratioWidth;
 		offset.y *= ScreenAdaptive.ratioHeight;
 		transform.guiText.pixelOffset = offset;
-		nomal = transform.guiText.fontSize;
+		normal = transform.guiText.fontSize;
 		click = transform.guiText.fontSize / 10.0f * 9.0f;
 	}
 	public void Update()
@@ -31,7 +31,7 @@ public class DialogButtonTouchEvent : MonoBehaviour
 		}
 		if (Input.GetMouseButtonUp(0))
 		{
-			transform.guiText.fontSize = (int)nomal;
+			transform.guiText.fontSize = (int)normal;
 		
 			if (btnStyle == ButtonType.PAY){
 				Pay();
@@ -62,7 +62,7 @@ public class DialogButtonTouchEvent : MonoBehaviour
 		}
 		if(Input.touchCount <= 0 && !transform.guiText.HitTest(Input.mousePosition))
 		{
-			transform.guiText.fontSize = (int)nomal;
+			transform.guiText.fontSize = (int)normal;
 		}
 	}
 	public void Pay()

@@ -2,8 +2,6 @@ using UnityEngine;
 [System.Serializable]
 public class GUITextureTouchClose : MonoBehaviour
 {
-	private float click;
-	private float nomal;
 	public void Start ()
 	{
 		Rect inset=transform.guiTexture.pixelInset;

@@ -19,8 +19,8 @@ public class JavaData : MonoBehaviour
 		{
 			UnityEngine.Object.DontDestroyOnLoad(this.gameObject);
 			hasCreate = true;
-			var Player = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-			androidJavaObject = Player.GetStatic<AndroidJavaObject>("currentActivity");
+			var unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+			androidJavaObject = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 			androidJavaObject.Call("showAd");
 		}
 		else

@@ -33,8 +33,8 @@ public class Monsters : MonoBehaviour {
 		if (collision.gameObject.layer == 9)
 		{
 			// Touching the player spawns a splatter and takes one health, clamped at 0.
-			var blood = ((GameObject) Instantiate(Resources.Load("BloodSplatterPrefab")));
-			blood.transform.position = collision.transform.position;
+			var splatter = (GameObject) Instantiate(Resources.Load("BloodSplatterPrefab"));
+			splatter.transform.position = collision.transform.position;
 			if (PlayerStatus.health >= 1)
 				PlayerStatus.health--;
 			else

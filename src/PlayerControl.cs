@@ -98,14 +98,14 @@ public class PlayerControl : MonoBehaviour
 			}
 		}
 		// Facing is updated before the camera check, so the scale is current this step.
-		this.Forword(x);
+		this.Forward(x);
 		this.CameraMove();
 	}
 
 	/// <summary>
 	/// Sets x scale to the sign of the movement; zero keeps the current facing.
 	/// </summary>
-	public virtual void Forword(float locationX) {
+	public virtual void Forward(float locationX) {
 		Vector3 vector = transform.localScale;
 		if (locationX < 0)
 			vector.x = -1;

@@ -6,10 +6,10 @@ public class TextUtil : MonoBehaviour
 	{
 		int length=text.Length;
 		// Row count, e.g. a length of 25 with num 10 gives 3 rows of 10, 10 and 5 characters.
-		int columns=(int)Mathf.Ceil(length/num);
+		int rows=(int)Mathf.Ceil(length/num);
 		string result=string.Empty;
 		if(length>num){
-			for(int i=0;i<columns;i++){
+			for(int i=0;i<rows;i++){
 				// The last row takes the rest of the text with no trailing newline.
 				if((i+1)*num>=length){
 					result+=text.Substring((int)(i*num));

@@ -4,7 +4,7 @@ public class TouchEvent : MonoBehaviour
 {
 	public ButtonStyle buttonStyle;
 	private float click;
-	private float nomal;
+	private float normal;
 	public void Start ()
 	{
 		Rect inset=transform.guiTexture.pixelInset;
@@ -16,7 +16,7 @@ public class TouchEvent : MonoBehaviour
 		inset.y=inset.y*ScreenAdaptive.ratioHeight;
 		transform.guiTexture.pixelInset=inset;
 		// Pressed size is nine tenths of normal, e.g. 100 px becomes 90 px.
-		nomal=transform.guiTexture.pixelInset.width;
+		normal=transform.guiTexture.pixelInset.width;
 		click=transform.guiTexture.pixelInset.width/10*9;
 	}
 	public void Update ()
@@ -43,8 +43,8 @@ public class TouchEvent : MonoBehaviour
 							transform.guiTexture.pixelInset=inset;
 							GameObject.FindWithTag("Player").SendMessage("Jump");
 						}else{
-							inset.width=nomal; 
-							inset.height=nomal;
+							inset.width=normal; 
+							inset.height=normal;
 							transform.guiTexture.pixelInset=inset;
 						}break;
 					case ButtonStyle.SHOOT:
@@ -55,8 +55,8 @@ public class TouchEvent : MonoBehaviour
 							transform.guiTexture.pixelInset=inset;
 							GameObject.FindWithTag("Player").SendMessage("Fire");
 						}else{
-							inset.width=nomal; 
-							inset.height=nomal;
+							inset.width=normal; 
+							inset.height=normal;
 							transform.guiTexture.pixelInset=inset;
 						}		
 						break;

@@ -20,8 +20,8 @@ public class TriggerMove : MonoBehaviour
 			col.transform.Translate(0.025f * direction, 0, 0);
 	}
 	
-	public void ChangeDirection(int drct)
+	public void ChangeDirection(int newDirection)
 	{
-		direction = drct;
+		direction = newDirection;
 	}
 }

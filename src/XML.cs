@@ -71,7 +71,7 @@ public class XML : MonoBehaviour{
 	/// Writes the player and camera state, then sets hasSave to 1 last, so the flag is set only
 	/// after every value is written.
 	/// </summary>
-	public static void SaveDate(){
+	public static void SaveData(){
 		//保存玩家数据
 		PlayerPrefs.SetFloat("dataPlayerPostionX",PlayerStatus.player.position.x);
 		PlayerPrefs.SetFloat("dataPlayerPostionY",PlayerStatus.player.position.y);

@@ -180,12 +180,12 @@ public class CoordsStatus : MonoBehaviour
 		currentY = y;
 	}
 	
-	virtual public void SetActive( int x, bool bol )
+	virtual public void SetActive( int x, bool active )
 	{
 		// Skips indexes outside game1's range and empty slots; temp must be set beforehand.
 		if ( x < game1.Length && x >= 0 && temp[x] != null )
 		{
-			temp[x].active = bol;
+			temp[x].active = active;
 		}
 	}
 }
